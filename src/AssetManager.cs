@@ -90,7 +90,7 @@ public class AssetLoadingRequest
 			return;
 		}
 
-		callbackComplete.callWithParams(getAsset());
+		callbackComplete.callWithParams(new object[] { getAsset() });
 	}
 
     /// <summary>

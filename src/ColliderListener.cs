@@ -6,6 +6,12 @@ using UnityEngine;
 /// </summary>
 public class ColliderListener : MonoBehaviour
 {
+	public enum CollisionType
+	{
+		CIRCLE,
+		RECTANGLE
+	}
+
 	/// <summary>
 	/// Head of a singly linked list of all pooled listeners, threaded through nextCollider.
 	/// </summary>
