@@ -31,6 +31,10 @@ public class Button : MovieClip
     {
         // Mouse events go to the button as a whole, not to its child clips.
         mouseChildren = false;
+        addEventListener(MouseEvent.MOUSE_OVER, e => onMouseOver((MouseEvent)e));
+        addEventListener(MouseEvent.MOUSE_OUT, e => onMouseOut((MouseEvent)e));
+        addEventListener(MouseEvent.MOUSE_DOWN, e => onMouseDown((MouseEvent)e));
+        addEventListener(MouseEvent.MOUSE_UP, e => onMouseUp((MouseEvent)e));
         gotoUp();
     }
 

@@ -47,6 +47,8 @@ public class ButtonSelect : Button
         set
         {
             _toggleButtonMode = value;
+            if (value) addEventListener(MouseEvent.MOUSE_DOWN, onToggleDown);
+            else removeEventListener(MouseEvent.MOUSE_DOWN, onToggleDown);
         }
     }
 
@@ -67,7 +69,7 @@ public class ButtonSelect : Button
         }
     }
 
-    private void onToggleDown(MouseEvent e)
+    private void onToggleDown(FlashEvent e)
     {
         Toggle();
     }

@@ -23,15 +23,14 @@ namespace Assets.Plugins.Eldemex
         }
 
         /// <summary>
-        /// The input is lowercased but the stored ids ("NexaBold", "Noto") contain capitals, so
-        /// this loop never finds a match. It always returns NULL.
+        /// Compares without regard to case; an unknown id returns NULL.
         /// </summary>
         public static ModelFont getFromId(string id)
         {
             for (var i = 0; i < ALL.length; i++)
             {
                 var m = ALL[i];
-                if (id.ToLower() == m.id) return m;
+                if (string.Equals(id, m.id, System.StringComparison.OrdinalIgnoreCase)) return m;
             }
 
             return NULL;
