@@ -86,7 +86,7 @@ public class DisplayTests
 	[Fact]
 	public void MovieClipShowsTheChildrenOfEachFrame()
 	{
-		MovieClip clip = Documents.Load<MovieClip>("CLIP");
+		MovieClip clip = Documents.Load<MovieClip>(Documents.Clip);
 		Assert.Equal(3, clip.totalFrames);
 		Assert.Equal(1, clip.currentFrame);
 		Assert.Equal(200f, clip.width);
@@ -176,7 +176,7 @@ public class DisplayTests
 	{
 		TextFactory.init();
 		TextFactory.CRNT_LANG = ModelLanguageEnum.ENGLISH;
-		MovieClip clip = Documents.Load<MovieClip>("CLIP");
+		MovieClip clip = Documents.Load<MovieClip>(Documents.Clip);
 		TextField title = (TextField)clip.getChildByName("title");
 		Assert.Equal("Just Shapes & Beats Saved Game", title.text);
 		TextFactory.CRNT_LANG = ModelLanguageEnum.HODOR;
@@ -200,7 +200,7 @@ public class DisplayTests
 	[Fact]
 	public void ShapesAndTextFieldsAreFoundInTheTree()
 	{
-		MovieClip clip = Documents.Load<MovieClip>("CLIP");
+		MovieClip clip = Documents.Load<MovieClip>(Documents.Clip);
 		List<ShapeObject> shapes = clip.GetAllShapeRecursively(new List<ShapeObject>());
 		Assert.Single(shapes);
 		Assert.Equal(2, shapes[0].idInSpriteCollection);

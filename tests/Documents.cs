@@ -9,6 +9,9 @@ using UnityEngine;
 /// </summary>
 public static class Documents
 {
+	/// <summary>A three-frame clip, under the name of an animation of the document.</summary>
+	public const string Clip = "UI_POPUPCOMPLETEGAME";
+
 	public const string Shape = "isTexture=\"1\" frame=\"2\" w=\"100\" h=\"40\" aX=\"0.5\" aY=\"0.5\" transform=\"1,0,0,1,0,0\" colorTransform=\"255,255,255,0\" alpha=\"1\"";
 
 	/// <summary>EMC (the EMPTY animation), a button, and a three-frame clip.</summary>
@@ -20,7 +23,7 @@ public static class Documents
 		"<FrameLabel i=\"6\" name=\"down\"/><FrameLabel i=\"8\" name=\"selected\"/>" +
 		"<Frame i=\"1,2,3,4,5,6,7,8,9\" bounds=\"-50,-20,100,40\"><DisplayObject name=\"bg\" theClass=\"Shape\" " + Shape + "/></Frame>" +
 		"</Symbol>" +
-		"<Symbol theClass=\"CLIP\" theClassId=\"2\"><FrameLabel i=\"3\" name=\"end\"/>" +
+		"<Symbol theClass=\"" + Clip + "\" theClassId=\"2\"><FrameLabel i=\"3\" name=\"end\"/>" +
 		"<Frame i=\"1\" bounds=\"0,0,200,100\"><DisplayObject name=\"bg\" theClass=\"Shape\" " + Shape + "/>" +
 		"<DisplayObject name=\"title\" theClass=\"TextField\" textId=\"PS4_SAVEFILE_TITLE\" text=\"Hello\" font=\"NexaBold\" w=\"200\" h=\"30\" size=\"20\" align=\"left\" color=\"16744448\" transform=\"1,0,0,1,10,20\" colorTransform=\"0,0,0,0\" alpha=\"1\"/></Frame>" +
 		"<Frame i=\"2,3\" bounds=\"0,0,300,150\"><DisplayObject name=\"btn\" theClass=\"BTN\" theClassId=\"1\" transform=\"2,0,0,2,100,50\" colorTransform=\"255,0,0,1\" alpha=\"0.5\"/>" +

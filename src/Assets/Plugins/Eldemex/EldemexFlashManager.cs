@@ -18,7 +18,7 @@ namespace Assets.Plugins.Eldemex
         public EmptyMainGame main;
         public DisplayObjectMonoBehaviorPool monoPool = new DisplayObjectMonoBehaviorPool();
 
-        GameObject _spritePool;
+        bool _gameStarted;
 
         public static EldemexFlashManager getInstance()
         {
@@ -32,10 +32,11 @@ namespace Assets.Plugins.Eldemex
             return _instance;
         }
 
-        void Start()
+        /// <summary>Before the game's first frame; a manager with no main yet runs nothing.</summary>
+        void startGame()
         {
-            _spritePool = new GameObject("SpritePool");
-            _spritePool.transform.SetParent(f2uMainGO.transform);
+            _gameStarted = true;
+            new GameObject("SpritePool").transform.SetParent(f2uMainGO.transform);
             MathFlash.Init();
             TextFactory.init();
             KeyManager.init(main);
@@ -44,6 +45,14 @@ namespace Assets.Plugins.Eldemex
 
         void Update()
         {
+            if (main == null)
+            {
+                return;
+            }
+            if (!_gameStarted)
+            {
+                startGame();
+            }
             FlashUtils.lastDeltaTime = Time.deltaTime;
             KeyManager.update();
             AssetManager.Update();
