@@ -171,6 +171,7 @@ namespace UnityEngine
 		public static void Write(string file, IDictionary<string, object> assets)
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
+			File.Delete(file);
 			using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Create))
 			{
 				foreach (KeyValuePair<string, object> asset in assets)
