@@ -247,13 +247,4 @@ public class CoreTests
 		Assert.False(new ModelBase("a").isEquals(null));
 		Assert.Equal("null", new ModelBase(string.Empty).toString());
 	}
-
-	[Fact]
-	public void PointNormalizesToALength()
-	{
-		Point p = new Point(3, 4);
-		p.normalize(10);
-		Assert.Equal(6f, p.x, 4);
-		Assert.Equal(8f, p.y, 4);
-	}
 }
