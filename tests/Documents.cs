@@ -34,6 +34,11 @@ public static class Documents
 
 	public static readonly string Root = Path.Combine(Path.GetTempPath(), "framework-tests-" + System.Guid.NewGuid().ToString("N"));
 
+	static Documents()
+	{
+		System.AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (Directory.Exists(Root)) Directory.Delete(Root, true); };
+	}
+
 	public static ModelFlaAsset Asset()
 	{
 		ModelFlaAsset asset = new ModelFlaAsset();
