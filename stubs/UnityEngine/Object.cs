@@ -134,13 +134,8 @@ namespace UnityEngine
 		public void SetParent(Transform p)
 		{
 			if (parentTransform != null) parentTransform.children.Remove(this);
-			parentTransform = IsAlive(p) ? p : null;
+			parentTransform = p ? p : null;
 			if (parentTransform != null) parentTransform.children.Add(this);
-		}
-
-		static bool IsAlive(Object o)
-		{
-			return o;
 		}
 	}
 
@@ -200,11 +195,6 @@ namespace UnityEngine
 				if (c is T t && c) return t;
 			}
 			return null;
-		}
-
-		internal List<Component> Components
-		{
-			get { return components; }
 		}
 
 		public void SetActive(bool value)
