@@ -37,7 +37,8 @@ public class CoreTests
 	[Fact]
 	public void PickRandomUsesTheRandomTableAfterInit()
 	{
-		Assert.Throws<NullReferenceException>(() => new VectorFlash<int>(new[] { 1 }).pickRandom() + (int)ResetRandomAndDraw());
+		typeof(MathFlash).GetField("RANDOMS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+		Assert.Throws<NullReferenceException>(() => new VectorFlash<int>(new[] { 1 }).pickRandom());
 		MathFlash.Init();
 		VectorFlash<string> v = new VectorFlash<string>(new[] { "a", "b", "c" });
 		for (int i = 0; i < 50; i++)
@@ -46,12 +47,6 @@ public class CoreTests
 			float r = MathFlash.random();
 			Assert.InRange(r, 0f, 0.99999f);
 		}
-	}
-
-	static float ResetRandomAndDraw()
-	{
-		typeof(MathFlash).GetField("RANDOMS", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
-		return MathFlash.random();
 	}
 
 	[Fact]
