@@ -7,9 +7,10 @@ namespace MiniJSON
 {
 	public static class Json
 	{
-		/// <summary>The value of the JSON text, or null when it is not valid JSON.</summary>
+		/// <summary>The value of the JSON text, or null when there is none or it is not valid JSON.</summary>
 		public static object Deserialize(string json)
 		{
+			if (json == null) return null;
 			try
 			{
 				using (JsonDocument doc = JsonDocument.Parse(json))

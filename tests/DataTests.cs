@@ -15,6 +15,7 @@ public class DataTests
 		Assert.Same(h["list"], copy["list"]);
 		Assert.Equal("x", ((ArrayList)copy["list"])[1]);
 		Assert.Null(DataManager.stringToDictionnary("[1,2]"));
+		Assert.Null(DataManager.stringToDictionnary(null));
 	}
 
 	[Fact]

@@ -186,15 +186,47 @@ namespace UnityEngine
 		public static void LogError(object message) { Console.WriteLine("Error: " + message); }
 	}
 
-	/// <summary>Values by key for the run; Save keeps them.</summary>
+	/// <summary>
+	/// Values by key. Save writes them to PlayerPrefs.json in folder (the working folder unless the
+	/// host or a test sets another); the first use in a run reads that file back.
+	/// </summary>
 	public static class PlayerPrefs
 	{
-		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		public static string folder = Environment.CurrentDirectory;
+
+		static Dictionary<string, object> saved;
+
+		static Dictionary<string, object> values
+		{
+			get
+			{
+				if (saved == null)
+				{
+					saved = new Dictionary<string, object>();
+					if (System.IO.File.Exists(file))
+					{
+						// JSON gives whole numbers as long and others as double: back to int and float.
+						foreach (KeyValuePair<string, object> p in Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(System.IO.File.ReadAllText(file)))
+						{
+							saved[p.Key] = p.Value is long l ? (int)l : p.Value is double d ? (float)d : p.Value;
+						}
+					}
+				}
+				return saved;
+			}
+		}
+
+		static string file { get { return System.IO.Path.Combine(folder, "PlayerPrefs.json"); } }
 
 		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
-		public static void Save() { }
+
+		public static void Save()
+		{
+			System.IO.Directory.CreateDirectory(folder);
+			System.IO.File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(values));
+		}
 
 		public static void SetString(string key, string value) { values[key] = value; }
 		public static void SetInt(string key, int value) { values[key] = value; }
