@@ -46,6 +46,9 @@ public class ColliderListener : MonoBehaviour
 	
 	public void OnMouseOver()
 	{
+		// Unity sends this every frame while the mouse rests on the collider; listeners get it once
+		// per entry.
+		if (_wasOver) return;
 		DoCallback(displayObj.GetAllMouseOverEvent());
 		_wasOver = true;
 	}

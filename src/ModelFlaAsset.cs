@@ -97,8 +97,8 @@ public class ModelFlaAsset : ScriptableObject
             // in the log.
             Debug.Log("Missing out state on button: " + result.theClassName + "/" + (result.GetFrame("out") - 2) + "/" + result.stopOnEnter.Count);
         } else {
-            // The offset of 2 turns the label's frame into an index in stopOnEnter. "selected"
-            // uses 3 instead. The last frame always stops.
+            // The offset of 2 turns the label's frame into the index in stopOnEnter of the frame
+            // just before it, so each state stops on its own last frame. The last frame always stops.
             result.stopOnEnter[result.GetFrame("out") - 2] = true;
         }
         if (!result.HasFrameLabel("down")) {
@@ -112,7 +112,7 @@ public class ModelFlaAsset : ScriptableObject
             result.stopOnEnter[result.GetFrame("over") - 2] = true;
         }
         if (result.HasFrameLabel("selected")) {
-            result.stopOnEnter[result.GetFrame("selected") - 3] = true;
+            result.stopOnEnter[result.GetFrame("selected") - 2] = true;
         }
         // Assumes the clip has at least one frame. With no frames, Count - 1 is -1 and this line
         // throws.

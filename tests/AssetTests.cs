@@ -143,7 +143,7 @@ public class AssetTests
 		Assert.True(button.isButton);
 		Assert.Equal(9, button.numFrames);
 		Assert.Equal(6, button.GetFrame("down"));
-		Assert.Equal(new[] { true, false, true, false, true, true, false, false, true }, button.stopOnEnter);
+		Assert.Equal(new[] { true, false, true, false, true, false, true, false, true }, button.stopOnEnter);
 		MetaMovieClip clip = (MetaMovieClip)asset.getMetaDisplayObject(2);
 		Assert.Equal(new List<int> { 0, 1, 1 }, clip.frameToMetaId);
 		Assert.Equal(300f, clip.GetMetaFrame(3).bounds.width);

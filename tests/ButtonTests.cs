@@ -37,6 +37,7 @@ public class ButtonTests
 
 		btn.canGoto = false;
 		Assert.False(btn.buttonMode);
+		col.OnMouseExit();
 		col.OnMouseOver();
 		Assert.Equal(5, btn.currentFrame);
 
@@ -51,6 +52,10 @@ public class ButtonTests
 	public void DownAnimationJumpsToItsNextFrame()
 	{
 		Button btn = Documents.Load<Button>("BTN");
+		btn.gotoAndPlay("down");
+		btn.onEnterFrame(16);
+		btn.onEnterFrame(16);
+		Assert.Equal(7, btn.currentFrame);
 		btn.gotoDown();
 		Assert.Equal(6, btn.currentFrame);
 		btn.onEnterFrame(16);

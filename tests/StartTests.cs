@@ -108,7 +108,7 @@ public class StartTests : System.IDisposable
 		Frames(1);
 		Assert.Equal(new[] { "down play" }, seen);
 		Assert.True(KeyManager.IsMouseDown());
-		Assert.Equal(6, btn.currentFrame);
+		Assert.Equal(7, btn.currentFrame);
 		Input.SetMouseButton(0, false);
 		Frames(1);
 		Assert.Equal(new[] { "down play", "up" }, seen);
@@ -124,6 +124,46 @@ public class StartTests : System.IDisposable
 		game.removeChild(layer);
 		Frames(2);
 		Assert.Null(btn.colListener);
+	}
+
+	[Fact]
+	public void MouseOverComesOncePerEntryToTheDrawnBoxAndNotWhenDisabled()
+	{
+		FlashSprite layer = new FlashSprite();
+		layer.x = 100;
+		layer.y = 100;
+		layer.scaleX = layer.scaleY = 2;
+		Button btn = Documents.Load<Button>("BTN");
+		layer.addChild(btn);
+		game.addChild(layer);
+		int overs = 0, downs = 0;
+		btn.addEventListener(MouseEvent.MOUSE_OVER, e => overs++);
+		btn.addEventListener(MouseEvent.MOUSE_DOWN, e => downs++);
+		Frames(1);
+		// Inside the drawn 200x80 box, outside the unscaled 100x40 one.
+		Vector3 inside = new Vector3(740 + 80, 720 - 460 - 30, 0);
+		Input.mousePosition = inside;
+		Frames(3);
+		Assert.Equal(1, overs);
+		Input.mousePosition = new Vector3(0, 0, 0);
+		Frames(1);
+		Input.mousePosition = inside;
+		Input.SetMouseButton(0, true);
+		Frames(1);
+		Assert.Equal(2, overs);
+		Assert.Equal(1, downs);
+		Input.SetMouseButton(0, false);
+
+		Input.mousePosition = new Vector3(0, 0, 0);
+		btn.Destroy();
+		Frames(1);
+		Input.mousePosition = inside;
+		Input.SetMouseButton(0, true);
+		Frames(1);
+		Input.SetMouseButton(0, false);
+		Assert.Equal(2, overs);
+		Assert.Equal(1, downs);
+		Assert.Equal(5, btn.currentFrame);
 	}
 
 	[Fact]

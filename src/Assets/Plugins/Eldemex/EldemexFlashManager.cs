@@ -136,7 +136,7 @@ namespace Assets.Plugins.Eldemex
                 {
                     continue;
                 }
-                if (d.hasMouseEvent)
+                if (d.hasMouseEvent && d.mouseEnabled)
                 {
                     ColliderListener col = ColliderListener.GetColliderListener(d);
                     Point p = d.localToGlobal(new Point());
@@ -145,7 +145,10 @@ namespace Assets.Plugins.Eldemex
                     if (mc != null && mc.metaMovieClip != null)
                     {
                         bounds = mc.metaMovieClip.GetMetaFrame(mc.currentFrame).bounds;
-                        bounds = new Rect(bounds.x * d.scaleX, bounds.y * d.scaleY, d.width, d.height);
+                        // Scaled as drawn: by the concatenated transform, parents included.
+                        Matrix4x4 m = d.transform.concatenedMatrix;
+                        float sx = Mathf.Sqrt(m.m00 * m.m00 + m.m10 * m.m10), sy = Mathf.Sqrt(m.m01 * m.m01 + m.m11 * m.m11);
+                        bounds = new Rect(bounds.x * sx, bounds.y * sy, bounds.width * sx, bounds.height * sy);
                     }
                     col.goTransform.position = new Vector3(p.x + bounds.x + bounds.width / 2, Screen.height - (p.y + bounds.y + bounds.height / 2), 0);
                     col.boxCollider.size = new Vector3(bounds.width, bounds.height, 1);
