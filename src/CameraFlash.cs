@@ -84,8 +84,8 @@ public class CameraFlash:CameraBase
 
     public Point getWorldCoordInScreenOutPut(Point output)
 	{
-		output.x = output.x - px + ResolutionManager.getGameWidth() * 0.5f;
-		output.y = output.y - py + ResolutionManager.getGameHeight() * 0.5f;
+		output.x = (output.x - px) * zoomScale + ResolutionManager.getGameWidth() * 0.5f;
+		output.y = (output.y - py) * zoomScale + ResolutionManager.getGameHeight() * 0.5f;
 
 		return output;
 	}

@@ -110,7 +110,7 @@ public class ColorBzk
 
     public uint OffsetToUint()
     {
-        return combineRGB((uint)redOffset, (uint)greenOffset, (uint)blueOffset);
+        return combineRGB((uint)(redOffset * 0xFF), (uint)(greenOffset * 0xFF), (uint)(blueOffset * 0xFF));
     }
 
     public uint MultiplierToUint()

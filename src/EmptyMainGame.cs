@@ -20,4 +20,13 @@ public class EmptyMainGame : FlashSprite
 	
 	public virtual void update() {
 	}
+
+	/// <summary>The mouse in game coordinates, x right and y down, as KeyManager keeps it.</summary>
+	public override float mouseX {
+		get { return KeyManager.GetMousePos().x; }
+	}
+
+	public override float mouseY {
+		get { return KeyManager.GetMousePos().y; }
+	}
 }

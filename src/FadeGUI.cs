@@ -37,15 +37,17 @@ public class FadeGUI : MonoBehaviour {
 			if (_numFrames <= 0)
 			{
 				_finished = true;
-				if (_callback != null)
-				{
-					_callback.DoCallback();
-					_callback = null;
-				}
 				// Hides the overlay once it ends mostly transparent, so it no longer draws.
 				if (gui.color.a <= .2f)
 				{
 					gui.enabled  = false;
+				}
+				// Cleared before the call, so a fade that the callback starts keeps its own.
+				Callback callback = _callback;
+				_callback = null;
+				if (callback != null)
+				{
+					callback.DoCallback();
 				}
 			}
 		}	

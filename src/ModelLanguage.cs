@@ -36,11 +36,9 @@ public class ModelLanguage : ModelBase
         texts[id] = str;
     }
 
-    //Dumps the container's text
+    //Overwrites only the texts that the asset holds; the others keep their value (the English copy)
     public void copyFromMetaAsset(MetaLanguageAsset asset)
     {
-        texts = new VectorFlash<string>();
-        
         //Adds Text Instances that exist in asset
         for(var i = 0; i < asset.keys.Length; i++)
         {

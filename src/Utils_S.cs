@@ -139,22 +139,16 @@ public partial class Utils
     }
 
     /// <summary>
-    /// Left-pads with zeros to at least the given number of digits. Example: 5 with digits 2 gives
-    /// 0.5 &lt; 1, so one zero, "05"; 0 gives "00"; 123 gives "123".
+    /// Left-pads with zeros to at least the given number of digits. Example: 5 with digits 2 is
+    /// under 10, so one zero, "05"; 0 gives "00"; 123 gives "123".
     /// </summary>
     public static string PutZero(int n, int digits = 2)
     {
         var str = n.ToString();
-        float stuff;
-        if (n <= 0)
-        {
-            stuff = 1 / MathFlash.pow(10, digits - 1);
-        }
-        else
-        {
-            stuff = n / MathFlash.pow(10, digits - 1);
-        }
-        while (stuff < 1)
+        // Whole numbers, so that no float rounding adds a zero.
+        int stuff = n <= 0 ? 1 : n;
+        int limit = (int)MathFlash.pow(10, digits - 1);
+        while (stuff < limit)
         {
             stuff *= 10;
             str = "0" + str;
@@ -259,7 +253,7 @@ public partial class Utils
         var ptr2 = MathFlash.floor(n / tolerance) * tolerance;
         var diff = n - ptr;
         var diff2 = diff / (ptr2 - ptr);
-        return diff2 <= 0.5 ? ptr2 : ptr;
+        return diff2 <= 0.5 ? ptr : ptr2;
     } // end function
 
     /// <summary>
@@ -515,7 +509,7 @@ public partial class Utils
     public static int pickIntBetween(float r, float min, float max)
     {
         var maxInt = (int)(max - min);
-        return (int)UnityEngine.Mathf.RoundToInt((min + r * (maxInt+1)));
+        return (int)MathFlash.floor(min + r * (maxInt + 1));
     }
 
     /// <summary>

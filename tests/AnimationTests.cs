@@ -192,7 +192,7 @@ public class AnimationTests
 		Point world = camera.getCoordInWorldWithoutFX(1280, 720);
 		Assert.Equal(camera.px + 320, world.x);
 		Point screen = camera.getWorldCoordInScreenOutPut(new Point(camera.px + 10, camera.py));
-		Assert.Equal(650f, screen.x);
+		Assert.Equal(660f, screen.x);
 		Assert.True(camera.IsPosInFieldOfView(camera.px + 300, camera.py, 0, 0));
 		Assert.False(camera.isInFieldOfVIew(new Actor { px = camera.px + 400, py = camera.py }, 0, 0));
 		Assert.Equal(camera.boundsFOV.x + 10 + 0.5f * 620, camera.getRandomXInBoundsAwayFromBorder(0.5f, 10));

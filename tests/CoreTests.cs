@@ -133,6 +133,18 @@ public class CoreTests
 	}
 
 	[Fact]
+	public void RoundingPickingPaddingAndOffsetPackingGiveTheNearestOrExactValue()
+	{
+		Assert.Equal(10f, Utils.RoundOn(9, 5));
+		Assert.Equal(5f, Utils.RoundOn(6, 5));
+		Assert.Equal(5, Utils.pickIntBetween(0.9f, 2, 5));
+		Assert.Equal(2, Utils.pickIntBetween(0, 2, 5));
+		Assert.Equal("001", Utils.PutZero(1, 3));
+		Assert.Equal("0010", Utils.PutZero(10, 4));
+		Assert.Equal(0xFF7F00u, new ColorBzk(1, 0.5f, 0, 1).OffsetToUint());
+	}
+
+	[Fact]
 	public void ColoursTintAndConcat()
 	{
 		ColorBzk tint = new ColorBzk(1, 0, 0, 0.25f);

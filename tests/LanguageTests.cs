@@ -41,11 +41,13 @@ public class LanguageTests
 		source.addText(TextFactory.PS4_SAVEFILE_SUBTITLE.id, "Partie sauvegard\u00e9e");
 		MetaLanguageAsset asset = new MetaLanguageAsset(source);
 		Assert.True(asset.hasKey("PS4_SAVEFILE_SUBTITLE"));
+		asset.keys[TextFactory.NEW_GAME.id] = "NOT_A_TEXT";
 		AssetBundle.Write(Documents.BundleFile("Language"), new Dictionary<string, object> { { "fr.asset", asset } });
 		AssetManager.UnloadAssetBundle("Language");
 
 		TextFactory.tryToLoadDataFromBundles();
 		Assert.Equal("Partie sauvegard\u00e9e", ModelLanguageEnum.FRANCAIS.getText(TextFactory.PS4_SAVEFILE_SUBTITLE.id));
+		Assert.Equal("new game", ModelLanguageEnum.FRANCAIS.getText(TextFactory.NEW_GAME.id));
 		Assert.Equal("Saved game file", ModelLanguageEnum.JAPANESE.getText(TextFactory.PS4_SAVEFILE_SUBTITLE.id));
 		Assert.Equal("Hodor", ModelLanguageEnum.HODOR.getText(TextFactory.PS4_SAVEFILE_SUBTITLE.id));
 		Assert.False(ModelLanguageEnum.FRANCAIS.useNotoFont);

@@ -248,6 +248,42 @@ public class StartTests : System.IDisposable
 	}
 
 	[Fact]
+	public void TheCameraMapsTheMouseAndZoomedWorldPointsToTheScreen()
+	{
+		CameraFlash camera = new CameraFlash(game);
+		camera.px = 1560;
+		camera.py = 360;
+		camera.update();
+		Input.mousePosition = new Vector3(580, 220, 0);
+		Frames(1);
+		Point mouse = camera.getMouseInWorldFlash();
+		Assert.Equal(1500f, mouse.x);
+		Assert.Equal(500f, mouse.y);
+
+		camera.zoom(2);
+		Point screen = camera.getWorldCoordInScreenOutPut(new Point(1500, 500));
+		Assert.Equal(520f, screen.x);
+		Assert.Equal(640f, screen.y);
+		Point back = camera.transformPointInWorld(screen);
+		Assert.Equal(1500f, back.x);
+		Assert.Equal(500f, back.y);
+	}
+
+	[Fact]
+	public void AFadeStartedWhenAnotherEndsRunsShownAndCallsBack()
+	{
+		FadeGUI fade = FadeGUI.getInstance();
+		int done = 0;
+		fade.FadeToNothing(2, new Callback(() => fade.FadeTo(2, new Color(0, 0, 0, 1), new Callback(() => done++))));
+		Frames(2);
+		Assert.True(fade.getIsFading());
+		Assert.True(fade.gui.enabled);
+		Frames(2);
+		Assert.Equal(1, done);
+		Assert.Equal(0.5f, fade.gui.color.a, 4);
+	}
+
+	[Fact]
 	public void FadeGoesToAColourAndToNothingOverFrames()
 	{
 		FadeGUI fade = FadeGUI.getInstance();
