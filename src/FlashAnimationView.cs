@@ -704,9 +704,10 @@ public class FlashAnimationView
     public void gotoAndPlay(int frame)
     {
 		play();
+		// The root clip stays stopped: this view steps it.
 		if (hasAnim() && (frame != anim.currentFrame))
 		{
-			anim.gotoAndPlay(frame);
+			anim.gotoAndStop(frame);
 		}
 		currentframeAsfloat = (float)frame;
 		currentframeAsInt = (int)frame;
@@ -745,7 +746,7 @@ public class FlashAnimationView
 		{
 			return;
 		}
-		anim.gotoAndPlay(frameLabel);
+		gotoAndPlay(findFrame(frameLabel));
 	}
 
     public void stop()
@@ -801,7 +802,7 @@ public class FlashAnimationView
         {
             return -1;
         }
-        return -1;
+        return anim.metaMovieClip.GetFrame(frame);
     }
 
     public static VectorFlash<DisplayObject> getChildOfClasses(DisplayObjectContainer parent, VectorFlash<Type> classes, VectorFlash<DisplayObject> output)

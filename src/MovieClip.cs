@@ -156,12 +156,13 @@ public class MovieClip : DisplayObjectContainer
 					continue;
 				}
 				child.isInternal = true;
-				addChildAt(child, index);
 			}
 			else if (child is MovieClip)
 			{
 				child.transform.LoadFromTransform(entry.transform);
 			}
+			// New or kept, each child goes to its place in the frame's order.
+			addChildAt(child, index);
 			child.toBeRemovedInternal = false;
 			index++;
 		}

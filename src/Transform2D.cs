@@ -66,16 +66,19 @@ public class Transform2D
 		colorTransform.concatColor = colorTransform.color;
 	}
 
-	/// <summary>Position, scale and rotation from the meta matrix, the colour from its tint.</summary>
+	/// <summary>
+	/// Position, scale and rotation read from the meta matrix as Concat lays it out (the x axis is
+	/// m00, m10; a negative determinant is a flip), the colour from its tint.
+	/// </summary>
 	public void LoadFromTransform(Meta2DTransform t)
 	{
 		Matrix4x4 m = t.GetMatrix();
 		x = m.m03;
 		y = m.m13;
-		scaleX = t.scaleX;
-		scaleY = t.scaleY;
-		// The meta rotation turns counterclockwise in Unity's axes, in radians.
-		rotation = -t.rotation * 180f / MathFlash.PI;
+		scaleX = Mathf.Sqrt(m.m00 * m.m00 + m.m10 * m.m10);
+		scaleY = Mathf.Sqrt(m.m01 * m.m01 + m.m11 * m.m11) * (m.m00 * m.m11 - m.m01 * m.m10 < 0 ? -1 : 1);
+		// The matrix turns counterclockwise in Unity's axes, in radians.
+		rotation = -Mathf.Atan2(m.m10, m.m00) * 180f / MathFlash.PI;
 		colorTransform.LoadFromColorTransform(t.colorTransform);
 	}
 

@@ -137,7 +137,7 @@ public class AssetTests
 	public void ExportedXmlBecomesSymbolsFramesAndStopFrames()
 	{
 		ModelFlaAsset asset = Documents.Asset();
-		Assert.Equal(4, asset.allSymbols.Length);
+		Assert.Equal(5, asset.allSymbols.Length);
 		Assert.Equal(1, asset.numTextures);
 		MetaMovieClip button = (MetaMovieClip)asset.getMetaDisplayObject("BTN");
 		Assert.True(button.isButton);
@@ -158,8 +158,8 @@ public class AssetTests
 		Assert.Equal(0.5f, shape.shapeObjectInfo.anchorX);
 		Assert.Same(shape, clip.findFirstShapeObjectRecur());
 		Assert.Equal(-1, clip.GetMetaFrame(2).GetChildByName("ghost").theClassId);
-		Assert.Equal(new[] { "EMC", "BTN", Documents.Clip }, asset.getFlashAnimArrayNames());
-		Assert.Equal(4, asset.getAllSymbolsArrayNames().Length);
+		Assert.Equal(new[] { "EMC", "BTN", Documents.Clip, Documents.Timeline }, asset.getFlashAnimArrayNames());
+		Assert.Equal(5, asset.getAllSymbolsArrayNames().Length);
 		Assert.Null(asset.getMetaDisplayObject("NONE"));
 		Assert.Throws<System.IndexOutOfRangeException>(() => asset.getMetaDisplayObject(9));
 	}

@@ -84,6 +84,33 @@ public class DisplayTests
 	}
 
 	[Fact]
+	public void AFrameChangeKeepsTheFramesOrderAndThePlacedMatrix()
+	{
+		MovieClip clip = Documents.Load<MovieClip>(Documents.Timeline);
+		Assert.Equal(new[] { "awning", "crate" }, Children(clip).ConvertAll(d => d.name));
+		DisplayObject crate = clip.getChildByName("crate");
+		AssertLocalMatrix(crate, 1.732f, 1, -1, 1.732f);
+		clip.onEnterFrame(16);
+		Assert.Equal(new[] { "crate", "sign" }, Children(clip).ConvertAll(d => d.name));
+		Assert.Same(crate, clip.firstChild);
+		AssertLocalMatrix(crate, -0.866f, 0.5f, -0.5f, -0.866f);
+	}
+
+	/// <summary>The matrix as Meta2DTransform.GetMatrix lays out the document's a, b, c, d.</summary>
+	static void AssertLocalMatrix(DisplayObject d, float a, float b, float c, float dd)
+	{
+		d.transform.Concat(null);
+		Matrix4x4 m = d.transform.concatenedMatrix;
+		Assert.Equal(new[] { a, b, c, dd }, new[] { m.m00, m.m01, m.m10, m.m11 }, new FloatTolerance());
+	}
+
+	class FloatTolerance : IEqualityComparer<float>
+	{
+		public bool Equals(float x, float y) { return System.Math.Abs(x - y) < 0.001f; }
+		public int GetHashCode(float f) { return 0; }
+	}
+
+	[Fact]
 	public void MovieClipShowsTheChildrenOfEachFrame()
 	{
 		MovieClip clip = Documents.Load<MovieClip>(Documents.Clip);

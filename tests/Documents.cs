@@ -14,7 +14,10 @@ public static class Documents
 
 	public const string Shape = "isTexture=\"1\" frame=\"2\" w=\"100\" h=\"40\" aX=\"0.5\" aY=\"0.5\" transform=\"1,0,0,1,0,0\" colorTransform=\"255,255,255,0\" alpha=\"1\"";
 
-	/// <summary>EMC (the EMPTY animation), a button, and a three-frame clip.</summary>
+	/// <summary>A six-frame clip with a label on frame 3, whose children change on frame 2.</summary>
+	public const string Timeline = "FX_PARTY_LVL_UP";
+
+	/// <summary>EMC (the EMPTY animation), a button, a three-frame clip, a part and a timeline.</summary>
 	public const string Xml =
 		"<All docName=\"JSB_INTERFACES_02\" numTexture=\"1\">" +
 		"<Symbol theClass=\"EMC\" theClassId=\"0\"><Frame i=\"1\" bounds=\"0,0,0,0\"></Frame></Symbol>" +
@@ -30,6 +33,12 @@ public static class Documents
 		"<DisplayObject name=\"ghost\" theClass=\"Missing\" theClassId=\"-1\" transform=\"1,0,0,1,0,0\" colorTransform=\"0,0,0,0\" alpha=\"1\"/></Frame>" +
 		"</Symbol>" +
 		"<Symbol theClass=\"JSB_INTERFACES_02_SYMBOL_PART\" theClassId=\"3\"><Frame i=\"1\" bounds=\"0,0,1,1\"></Frame></Symbol>" +
+		"<Symbol theClass=\"" + Timeline + "\" theClassId=\"4\"><FrameLabel i=\"3\" name=\"boom\"/>" +
+		"<Frame i=\"1\" bounds=\"0,0,10,10\"><DisplayObject name=\"awning\" theClass=\"Shape\" " + Shape + "/>" +
+		"<DisplayObject name=\"crate\" theClass=\"JSB_INTERFACES_02_SYMBOL_PART\" theClassId=\"3\" transform=\"1.732,1,-1,1.732,0,0\" colorTransform=\"0,0,0,0\" alpha=\"1\"/></Frame>" +
+		"<Frame i=\"2,3,4,5,6\" bounds=\"0,0,10,10\"><DisplayObject name=\"crate\" theClass=\"JSB_INTERFACES_02_SYMBOL_PART\" theClassId=\"3\" transform=\"-0.866,0.5,-0.5,-0.866,0,0\" colorTransform=\"0,0,0,0\" alpha=\"1\"/>" +
+		"<DisplayObject name=\"sign\" theClass=\"Shape\" " + Shape + "/></Frame>" +
+		"</Symbol>" +
 		"</All>";
 
 	public static readonly string Root = Path.Combine(Path.GetTempPath(), "framework-tests-" + System.Guid.NewGuid().ToString("N"));

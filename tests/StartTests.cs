@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Assets.Plugins.Eldemex;
 using Assets.Plugins.FlashDisplay;
+using Assets.Plugins.jalvelix.jalvelixEngine.animation;
 using UnityEngine;
 using Xunit;
 
@@ -167,6 +168,36 @@ public class StartTests : System.IDisposable
 	}
 
 	[Fact]
+	public void ALoopingViewShowsItsCounterAndMovesToALabel()
+	{
+		Documents.WriteDocumentBundle(ModelFlaEnum.JSB_INTERFACES_02);
+		FlashAnimationView view = new FlashAnimationView(game);
+		view.setAnim(ModelFlashAnimationEnum.FX_PARTY_LVL_UP);
+		game.onUpdate = view.update;
+		List<int> shown = new List<int>();
+		for (int i = 0; i < 9; i++)
+		{
+			Frames(1);
+			shown.Add(view.anim.currentFrame);
+		}
+		Assert.Equal(new[] { 2, 3, 4, 5, 6, 1, 2, 3, 4 }, shown);
+
+		view.gotoAndPlay(1);
+		view.gotoAndPlayStr("boom");
+		Frames(1);
+		Assert.Equal(4, view.anim.currentFrame);
+		Assert.Equal(4, view.getCurrentFrame());
+		view.destroy();
+	}
+
+	[Fact]
+	public void AFramesLengthIsCountedInFramesOfSixtyPerSecond()
+	{
+		EngineLoop.RunFrame(1f / 30f);
+		Assert.Equal(2f, GameSpeed.getDeltaTimeInFrame(), 3);
+	}
+
+	[Fact]
 	public void ABundleRequestedDuringAFrameCallsBackOnALaterOne()
 	{
 		AssetBundle.Write(Documents.BundleFile("tests/start"), new Dictionary<string, object> { { "a.txt", "a" } });
@@ -250,12 +281,12 @@ public class StartTests : System.IDisposable
 	[Fact]
 	public void TheCameraMapsTheMouseAndZoomedWorldPointsToTheScreen()
 	{
+		Input.mousePosition = new Vector3(580, 220, 0);
+		Frames(1);
 		CameraFlash camera = new CameraFlash(game);
 		camera.px = 1560;
 		camera.py = 360;
 		camera.update();
-		Input.mousePosition = new Vector3(580, 220, 0);
-		Frames(1);
 		Point mouse = camera.getMouseInWorldFlash();
 		Assert.Equal(1500f, mouse.x);
 		Assert.Equal(500f, mouse.y);

@@ -54,6 +54,8 @@ namespace Assets.Plugins.Eldemex
                 startGame();
             }
             FlashUtils.lastDeltaTime = Time.deltaTime;
+            // In frames of the 60 fps that the animation views use.
+            FlashUtils.lastDeltaTimeInFrame = Time.deltaTime * 60f;
             KeyManager.update();
             AssetManager.Update();
             main.update();

@@ -3,11 +3,12 @@ using UnityEngine;
 namespace Assets.Plugins.Eldemex
 {
     /// <summary>
-    /// One MetaFla for each entry of ModelFlaEnum.ALL, found by the entry's index.
+    /// One MetaFla for each entry of ModelFlaEnum.ALL, found by the entry's index, and one for NULL.
     /// </summary>
     public class MetaFlaGroup
     {
         private MetaFla[] _metaFlas;
+        private MetaFla _nullMetaFla;
 
         public MetaFlaGroup(GameObject goParent)
         {
@@ -16,11 +17,13 @@ namespace Assets.Plugins.Eldemex
             {
                 _metaFlas[i] = new MetaFla(ModelFlaEnum.ALL[i], goParent);
             }
+            _nullMetaFla = new MetaFla(ModelFlaEnum.NULL, goParent);
         }
 
         public MetaFla getMetaFlaFromModel(ModelFla modelFla)
         {
-            return _metaFlas[modelFla.index];
+            // NULL (index -1) is in no slot: its own MetaFla, which loads nothing.
+            return modelFla.isNull ? _nullMetaFla : _metaFlas[modelFla.index];
         }
     }
 }
