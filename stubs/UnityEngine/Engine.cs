@@ -194,25 +194,25 @@ namespace UnityEngine
 	{
 		public static string folder = Environment.CurrentDirectory;
 
-		static Dictionary<string, object> saved;
+		static Dictionary<string, object> current;
 
 		static Dictionary<string, object> values
 		{
 			get
 			{
-				if (saved == null)
+				if (current == null)
 				{
-					saved = new Dictionary<string, object>();
+					current = new Dictionary<string, object>();
 					if (System.IO.File.Exists(file))
 					{
 						// JSON gives whole numbers as long and others as double: back to int and float.
 						foreach (KeyValuePair<string, object> p in Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(System.IO.File.ReadAllText(file)))
 						{
-							saved[p.Key] = p.Value is long l ? (int)l : p.Value is double d ? (float)d : p.Value;
+							current[p.Key] = p.Value is long l ? (int)l : p.Value is double d ? (float)d : p.Value;
 						}
 					}
 				}
-				return saved;
+				return current;
 			}
 		}
 
