@@ -352,9 +352,18 @@ public class AssetManager
                 if (request.request.isDone)
                 {
                     AssetBundle b = request.request.assetBundle;
-                    // The bundle is stored even when cancelled, so the unload below finds it in
-                    // the dictionary and frees it.
-                    assetBundleDict[request.path.ToLower()] = b;
+                    // A sync load made while this request was pending already stored the bundle:
+                    // that one is kept, and this second copy is freed instead.
+                    if (assetBundleDict.ContainsKey(request.path.ToLower()))
+                    {
+                        if (b != null) b.Unload(true);
+                    }
+                    else
+                    {
+                        // The bundle is stored even when cancelled, so the unload below finds it
+                        // in the dictionary and frees it.
+                        assetBundleDict[request.path.ToLower()] = b;
+                    }
                     request.triggerCallbacks();
                     bundleLoadingRequestList.RemoveAt(i);
                     // The request is removed before UnloadAssetBundle runs, so

@@ -167,11 +167,12 @@ public class AssetLoadingRequestFromResource : AssetLoadingRequest
     }
 
     /// <summary>
-    /// This is a case-insensitive substring match, so bundle "ui" also matches paths under "ui2".
+    /// Case-insensitive match on the bundle's own folder, so bundle "ui" does not match paths
+    /// under "ui2".
     /// </summary>
     internal bool isFromBundlePath(string bundlePath)
     {
-        if (path.ToLower().Contains(bundlePath.ToLower())) return true;
+        if (path.ToLower().StartsWith(AssetManagerFromResources.getFilePathForResource(bundlePath, string.Empty).ToLower())) return true;
         return false;
     }
 }

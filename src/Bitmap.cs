@@ -18,12 +18,13 @@ public class Bitmap : DisplayObjectContainer
     public void setAlpha(float value) 
     {
         alphaValue = value;
+        isDirty = true;
     }
 
     public void draw(SpriteRenderer renderer)
     {
-        // The renderer is written only on the first draw or after bitmapData is reassigned, so
-        // repeated draws cost nothing.
+        // The renderer is written only on the first draw or after bitmapData or the alpha is
+        // set again, so repeated draws cost nothing.
         if(isDirty)
         {
             renderer.sprite = _bitmapData.sprite;

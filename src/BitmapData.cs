@@ -212,6 +212,8 @@ public class BitmapData
 
     public void dispose()
     {
+        Object.Destroy(_sprite);
+        Object.Destroy(_texture);
     }
 
     public Sprite sprite

@@ -172,8 +172,8 @@ public class CameraFlash:CameraBase
 
 	public Point getMouseInWorldFlash()
 	{
-		mouseInWorld.x = _main.mouseX + boundsFOV.x;
-		mouseInWorld.y = _main.mouseY + boundsFOV.y;
+		mouseInWorld.x = _main.mouseX / zoomScale + boundsFOV.x;
+		mouseInWorld.y = _main.mouseY / zoomScale + boundsFOV.y;
 		return mouseInWorld;
 	}
 

@@ -193,8 +193,8 @@ public class DisplayObject
 		resolutionOffsetX = 0;
 		resolutionOffsetY = 0;
 
-		// Collider type comes only from class-name substrings; a name containing neither CIRCLE
-		// nor RECTANGLE keeps the previous colType.
+		// Collider type comes only from class-name substrings; any other name is no collider.
+		colType = -1;
 		if (className.Contains(COL_OBJECT))
 		{
 			if (className.Contains(CIRCLE))
@@ -278,8 +278,8 @@ public class DisplayObject
 		{
 			return false;
 		}
-		// Index access assumes _callbackEvents already has a slot for each mouse id; the callers
-		// above create one for the id they touch.
+		// A mouse id with no slot yet reads as null past the end of _callbackEvents, so an object
+		// that only listens to lower ids has no mouse event.
 		if (_callbackEvents[MouseEvent.MOUSE_DOWN.id] != null && _callbackEvents[MouseEvent.MOUSE_DOWN.id].length >= 1)
 		{
 			return true;

@@ -72,8 +72,6 @@ public class DisplayObjectContainer : DisplayObject
 				d.prevSibling = _lastChild;
 				_lastChild = d;
 			}
-			// childIndex is only set on the inserted node; siblings after it keep their old
-			// values.
 			d.childIndex = numChildren;
 		}
 		else
@@ -91,6 +89,8 @@ public class DisplayObjectContainer : DisplayObject
 			d.nextSibling = child;
 			child.prevSibling = d;
 			d.childIndex = index;
+			// The siblings after it move one place on.
+			for (DisplayObject next = child; next != null; next = next.nextSibling) next.childIndex++;
 		}
 
 		d.parent = this;
@@ -132,6 +132,8 @@ public class DisplayObjectContainer : DisplayObject
 		{
 			d.nextSibling.prevSibling = d.prevSibling;
 		}
+		// The siblings after it move one place back.
+		for (DisplayObject next = d.nextSibling; next != null; next = next.nextSibling) next.childIndex--;
 
 		d.prevSibling = null;
 		d.nextSibling = null;
@@ -240,8 +242,7 @@ public class DisplayObjectContainer : DisplayObject
 	}
 
 	/// <summary>
-	/// Every non-shape, non-text child is cast to DisplayObjectContainer, so other kinds of leaf
-	/// here would throw.
+	/// Shapes are collected, and containers are searched in turn; other leaves are passed over.
 	/// </summary>
 	public List<ShapeObject> GetAllShapeRecursively(List<ShapeObject> result)
 	{
@@ -252,7 +253,7 @@ public class DisplayObjectContainer : DisplayObject
 			{
 				result.Add((ShapeObject)child);
 			}
-			else if (child.isTextField == false)
+			else if (child is DisplayObjectContainer)
 			{
 				DisplayObjectContainer childContainer = (DisplayObjectContainer)child;
 				result = childContainer.GetAllShapeRecursively(result);

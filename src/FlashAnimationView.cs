@@ -237,6 +237,7 @@ public class FlashAnimationView
             anim.y = y;
             anim.scaleX = scaleX;
             anim.scaleY = scaleY;
+            anim.rotation = rotation;
             // A one-frame animation is never stepped.
             isPlaying = anim.totalFrames > 1;
             loops = 0;
@@ -469,7 +470,7 @@ public class FlashAnimationView
 			numLoop++;
 		}
 
-		if (mc.currentFrame != frame)
+		if (mc.currentFrame != nextFrame)
 		{
 			if (isPlaying)
 			{

@@ -112,8 +112,8 @@ public class FlashUtils
 		if (s == null) return Single.NaN;
 		try
 		{
-			// Uses the current culture, unlike the integer parsers below.
-			return Single.Parse(s);
+			// A dot for decimals whatever the culture, like the integer parsers below.
+			return Single.Parse(s, CultureInfo.InvariantCulture);
 		} catch
 		{
 			return Single.NaN;
@@ -140,11 +140,12 @@ public class FlashUtils
 	public static float myParseFloat(System.Object o)
 	{
 		if (o == null)return 0;
-		return myParseFloat(o.ToString());
+		return myParseFloat(Convert.ToString(o, CultureInfo.InvariantCulture));
 	}
 
 	public static int myParseInt(System.Object o)
 	{
+		if (o == null) return int.MinValue;
 		return myParseInt (o.ToString());
 	}
 	public static int myParseInt(string s)
@@ -162,6 +163,7 @@ public class FlashUtils
 	
 	public static uint myParseUInt(System.Object o)
 	{
+		if (o == null) return 0;
 		return myParseUInt(o.ToString());
 	}
 	public static uint myParseUInt(string s)

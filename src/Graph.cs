@@ -49,8 +49,9 @@ public class Graph {
 	}
 
 	/// <summary>
-	/// Breadth-first search from start toward end that returns the path from start to end. The
-	/// contains checks only log and do not stop the search.
+	/// Breadth-first search from start toward end that returns the path from start to end, or an
+	/// empty path when end cannot be reached. The contains checks only log and do not stop the
+	/// search.
 	/// </summary>
 	public VectorFlash<GraphNode> contagionResearch(GraphNode start,GraphNode end, bool bidirectionnal) {
 		if(!contains(start)) {
@@ -102,8 +103,10 @@ public class Graph {
 		}
 		
 		
-		// If end was never reached, i has run past the queue and curNode is the last node
-		// analysed, so the path that comes back does not lead to end.
+		// If end was never reached, there is no path: it comes back empty.
+		if (!found) {
+			return path;
+		}
 		path.push(curNode);
 		
 		while( arrivings[i]!= null) {

@@ -56,13 +56,19 @@ public class JukeboxSfxComponent : ActorComponent
 	}
 	
 	void updateVolume() {
-		// There is no clamp here, unlike in the music component, so the volume may step past
-		// gotoVolume and change direction on the next update.
+		// Clamped to the target, as in the music component, so the volume never steps past
+		// gotoVolume and flips back.
 		if (sfxView.volume > gotoVolume) {
 			sfxView.volume -= gotoVolumeMod;
+			if (sfxView.volume < gotoVolume) {
+				sfxView.volume = gotoVolume;
+			}
 		}else
 		if (sfxView.volume < gotoVolume) {
 			sfxView.volume += gotoVolumeMod;
+			if (sfxView.volume > gotoVolume) {
+				sfxView.volume = gotoVolume;
+			}
 		}
 	}
 	

@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Serialized transform with lazily derived rotation and scale; isDirty starts true and nothing
-/// here sets it back to true.
+/// Serialized transform with lazily derived rotation and scale; isDirty starts true and is set
+/// again whenever the matrix is loaded.
 /// </summary>
 [Serializable]
 public class Meta2DTransform
@@ -31,11 +31,11 @@ public class Meta2DTransform
 	}
 
 	/// <summary>
-	/// Sets the matrix without clearing isDirty, so an already computed GetMatrix result stays in
-	/// use.
+	/// Sets the matrix and marks it dirty, so the next GetMatrix computes it again.
 	/// </summary>
 	public void LoadFromRows(Vector4 row0, Vector4 row1)
 	{
+		isDirty = true;
 		matrix.a = row0.x;
 		matrix.b = row0.y;
 		matrix.c = row1.x;
@@ -99,7 +99,8 @@ public class Meta2DTransform
 			isUniform = false;
 			rotation = 0;
 		}
-		isDirty = false;
+		// Fills the cached matrix too, so a later GetMatrix does not return a stale one.
+		GetMatrix();
 	}
 
 	/// <summary>

@@ -5,7 +5,7 @@ using UnityEngine;
 [Serializable]
 public class MetaMovieClipFrame
 {
-	public MetaDisplayObject[] metaDisplayObjects;
+	public MetaDisplayObject[] metaDisplayObjects = new MetaDisplayObject[0];
 	public Rect bounds = new Rect();
 
 	public MetaMovieClipFrame()

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 using System.IO;
 using Assets.Plugins.FlashDisplay.meta;
 using System.Xml;
@@ -59,7 +60,7 @@ public class ModelFlaAsset : ScriptableObject
 
         docName = element.Attributes["docName"].Value;
         // The attribute is named numTexture in the XML.
-        numTextures = int.Parse(element.Attributes["numTexture"].Value);
+        numTextures = int.Parse(element.Attributes["numTexture"].Value, CultureInfo.InvariantCulture);
 
         int i = 0;
         var symbolNodes = document.GetElementsByTagName("Symbol");
@@ -77,7 +78,7 @@ public class ModelFlaAsset : ScriptableObject
         MetaMovieClip result = new MetaMovieClip();
         result.modelFlaAsset = this;
         result.theClassName = xmlNode.Attributes["theClass"].Value;
-        result.theClassId = int.Parse(xmlNode.Attributes["theClassId"].Value);
+        result.theClassId = int.Parse(xmlNode.Attributes["theClassId"].Value, CultureInfo.InvariantCulture);
         result.isButton = isXmlDataButton(xmlNode);
         result.isAnimAsset = isXmlDataAnimAsset(xmlNode);
         result.name = "instance";
@@ -156,7 +157,7 @@ public class ModelFlaAsset : ScriptableObject
                 continue;
             }
 
-            int i = int.Parse(node.Attributes["i"].Value);
+            int i = int.Parse(node.Attributes["i"].Value, CultureInfo.InvariantCulture);
             string name = node.Attributes["name"].Value;
             meta.frameLabels.Add(name);
             meta.frameLabelsId.Add(i);
@@ -210,11 +211,11 @@ public class ModelFlaAsset : ScriptableObject
         }
 
         string[] str_bounds = bounds.Split(',');
-        // Bounds are read as x,y,width,height. float.Parse uses the current culture.
-        frame.bounds.x = float.Parse(str_bounds[0]);
-        frame.bounds.y = float.Parse(str_bounds[1]);
-        frame.bounds.width = float.Parse(str_bounds[2]);
-        frame.bounds.height = float.Parse(str_bounds[3]);
+        // Bounds are read as x,y,width,height, with a dot for decimals whatever the culture.
+        frame.bounds.x = float.Parse(str_bounds[0], CultureInfo.InvariantCulture);
+        frame.bounds.y = float.Parse(str_bounds[1], CultureInfo.InvariantCulture);
+        frame.bounds.width = float.Parse(str_bounds[2], CultureInfo.InvariantCulture);
+        frame.bounds.height = float.Parse(str_bounds[3], CultureInfo.InvariantCulture);
     }
 
     void setUpMetaDisplayObjectsInFrame(MetaMovieClipFrame frame, XmlNode xmlNode)
@@ -248,7 +249,7 @@ public class ModelFlaAsset : ScriptableObject
         } else if (isTexture) {
             handleTexture(result, xmlNode);
         } else {
-            result.theClassId = int.Parse(xmlNode.Attributes["theClassId"].Value);
+            result.theClassId = int.Parse(xmlNode.Attributes["theClassId"].Value, CultureInfo.InvariantCulture);
             if (result.theClassId == -1) { //happens if swf defined does not exist on fla
                 Debug.Log("WARNING - unknown display object, ignored: " + result.theClassName + " / " + this.docName);
             }
@@ -258,17 +259,17 @@ public class ModelFlaAsset : ScriptableObject
         string color_transformation = xmlNode.Attributes["colorTransform"].Value;
         string[] str_trans = transformation.Split(',');
         string[] str_col_trans = color_transformation.Split(',');
-        float alpha = float.Parse(xmlNode.Attributes["alpha"].Value);
+        float alpha = float.Parse(xmlNode.Attributes["alpha"].Value, CultureInfo.InvariantCulture);
         Vector4 transRow1 = new Vector4();
         Vector4 transRow2 = new Vector4();
         // Flash's a,b,c,d,tx,ty are stored as rows (a,b,_,tx) and (c,d,_,-ty). ty is negated
         // because Flash's y axis points down.
-        transRow1.x = float.Parse(str_trans[0]);
-        transRow1.y = float.Parse(str_trans[1]);
-        transRow2.x = float.Parse(str_trans[2]);
-        transRow2.y = float.Parse(str_trans[3]);
-        transRow1.w = float.Parse(str_trans[4]);
-        transRow2.w = -float.Parse(str_trans[5]);
+        transRow1.x = float.Parse(str_trans[0], CultureInfo.InvariantCulture);
+        transRow1.y = float.Parse(str_trans[1], CultureInfo.InvariantCulture);
+        transRow2.x = float.Parse(str_trans[2], CultureInfo.InvariantCulture);
+        transRow2.y = float.Parse(str_trans[3], CultureInfo.InvariantCulture);
+        transRow1.w = float.Parse(str_trans[4], CultureInfo.InvariantCulture);
+        transRow2.w = -float.Parse(str_trans[5], CultureInfo.InvariantCulture);
         result.transform.LoadFromRows(transRow1, transRow2);
         // A text field is tinted fully to its text colour, and the XML colour transform is ignored
         // for it.
@@ -280,10 +281,10 @@ public class ModelFlaAsset : ScriptableObject
         } else {
             // Colour channels come in as 0 to 255 and are scaled to 0 to 1. For example, 128 gives
             // about 0.502. The fourth value is the tint amount and is used as given.
-            result.transform.colorTransform.flashTintR = float.Parse(str_col_trans[0]) / 255.0f;
-            result.transform.colorTransform.flashTintG = float.Parse(str_col_trans[1]) / 255.0f;
-            result.transform.colorTransform.flashTintB = float.Parse(str_col_trans[2]) / 255.0f;
-            result.transform.colorTransform.tintPrct = float.Parse(str_col_trans[3]);
+            result.transform.colorTransform.flashTintR = float.Parse(str_col_trans[0], CultureInfo.InvariantCulture) / 255.0f;
+            result.transform.colorTransform.flashTintG = float.Parse(str_col_trans[1], CultureInfo.InvariantCulture) / 255.0f;
+            result.transform.colorTransform.flashTintB = float.Parse(str_col_trans[2], CultureInfo.InvariantCulture) / 255.0f;
+            result.transform.colorTransform.tintPrct = float.Parse(str_col_trans[3], CultureInfo.InvariantCulture);
         }
 
         result.transform.colorTransform.alpha = alpha;
@@ -314,13 +315,13 @@ public class ModelFlaAsset : ScriptableObject
         }
         result.textFieldInfo.text = xmlNode.Attributes["text"].Value;
         result.textFieldInfo.fontName = xmlNode.Attributes["font"].Value;
-        result.width = int.Parse(xmlNode.Attributes["w"].Value);
-        result.height = int.Parse(xmlNode.Attributes["h"].Value);
-        result.textFieldInfo.textSize = int.Parse(xmlNode.Attributes["size"].Value);
+        result.width = int.Parse(xmlNode.Attributes["w"].Value, CultureInfo.InvariantCulture);
+        result.height = int.Parse(xmlNode.Attributes["h"].Value, CultureInfo.InvariantCulture);
+        result.textFieldInfo.textSize = int.Parse(xmlNode.Attributes["size"].Value, CultureInfo.InvariantCulture);
         result.textFieldInfo.textAlign = xmlNode.Attributes["align"].Value;
         // The colour is packed as 0xRRGGBB. For example, 16744448 (0xFF8000) gives r=1, g about
         // 0.502, b=0.
-        int id = int.Parse(xmlNode.Attributes["color"].Value);
+        int id = int.Parse(xmlNode.Attributes["color"].Value, CultureInfo.InvariantCulture);
         result.textFieldInfo.r = (float) (((id >> 16) & 0xFF)) / 255.0f;
         result.textFieldInfo.g = (float) (((id >> 8) & 0xFF)) / 255.0f;
         result.textFieldInfo.b = (float) (((id >> 0) & 0xFF)) / 255.0f;
@@ -333,11 +334,11 @@ public class ModelFlaAsset : ScriptableObject
         //texture info
         result.theClassId = -1;
         result.shapeObjectInfo = new MetaShapeObjectInfo();
-        result.shapeObjectInfo.idInSpriteCollection = int.Parse(xmlNode.Attributes["frame"].Value);
-        result.width = float.Parse(xmlNode.Attributes["w"].Value);
-        result.height = float.Parse(xmlNode.Attributes["h"].Value);
-        result.shapeObjectInfo.anchorX = float.Parse(xmlNode.Attributes["aX"].Value);
-        result.shapeObjectInfo.anchorY = float.Parse(xmlNode.Attributes["aY"].Value);
+        result.shapeObjectInfo.idInSpriteCollection = int.Parse(xmlNode.Attributes["frame"].Value, CultureInfo.InvariantCulture);
+        result.width = float.Parse(xmlNode.Attributes["w"].Value, CultureInfo.InvariantCulture);
+        result.height = float.Parse(xmlNode.Attributes["h"].Value, CultureInfo.InvariantCulture);
+        result.shapeObjectInfo.anchorX = float.Parse(xmlNode.Attributes["aX"].Value, CultureInfo.InvariantCulture);
+        result.shapeObjectInfo.anchorY = float.Parse(xmlNode.Attributes["aY"].Value, CultureInfo.InvariantCulture);
     }
 
     /// <summary>

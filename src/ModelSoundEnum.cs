@@ -466,10 +466,9 @@ public class ModelSoundEnum {
 		public static void validateFiles() {
 			bool success = true;
 			for ( int i = 0; i < ALL.length; ++i ) {
-				// && short-circuits, so after the first entry that fails, validateFile() is not
-				// called on any later entry. Only the sounds up to the first failure get checked.
+				// validateFile() comes first, so every entry is checked and each missing file logged.
 				// If ALL is empty, success stays true and the message is still logged.
-				success = success && ALL[ i ].validateFile();
+				success = ALL[ i ].validateFile() && success;
 			}
 			if ( success ) {
 				Debug.Log ( "All sounds files has been found good sir!" );

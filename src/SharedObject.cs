@@ -31,7 +31,8 @@ public class SharedObject
 	
 	public void clear()
 	{
-		// The key is removed but data keeps its value, so a later flush writes it back.
+		// data is emptied too, so a later flush does not write the old value back.
 		PlayerPrefs.DeleteKey(_name);
+		data = string.Empty;
 	}
 }

@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds one clip and reuses a single channel, so a new play restarts the previous playback.
+/// Holds one clip and reuses a single channel, so a new play restarts the previous playback and
+/// drops its listeners.
 /// </summary>
 public class Sound
 {

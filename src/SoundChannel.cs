@@ -28,6 +28,8 @@ public class SoundChannel
 		_pos =(float) posInMs / (float)1000; 
 		_sound = pSound;
 		_destroyOnEnd = pDestroyOnEnd;
+		// A new playback starts with no listeners; the caller adds its own to the channel returned.
+		_callbacks.clear();
 		if (_audioSource == null)
 		{
 			_audioSource = _goSource.AddComponent<AudioSource>();
@@ -54,9 +56,8 @@ public class SoundChannel
 		_audioSource.Play();
 		if (_destroyOnEnd)
 		{
-			// Wait is the full clip length even when playback starts at an offset, and ignores
-			// pitch.
-			_audio.DoCallbackAfter(_sound.clip.length, new Callback(OnSoundComplete));
+			// Wait is what is left of the clip after the start position, and ignores pitch.
+			_audio.DoCallbackAfter(_sound.clip.length - _pos, new Callback(OnSoundComplete));
 		}
 	}
 	

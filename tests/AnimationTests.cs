@@ -95,6 +95,7 @@ public class AnimationTests
 		view.setAnim(CLIP);
 		Assert.Equal(3, view.getCurrentFrame());
 		view.setAnim(ModelFlashAnimationEnum.EMPTY);
+		Assert.Equal(10f, view.anim.rotation);
 		Assert.False(view.isPlaying);
 		Assert.Equal(1, parent.numChildren);
 		view.destroy();
@@ -137,6 +138,12 @@ public class AnimationTests
 		view.setChildToFrame(new VectorFlash<System.Type>(new[] { typeof(Button) }), 6);
 		Assert.Equal(6, btn.currentFrame);
 		Assert.Equal(1, FlashAnimationView.getChildOfClassesString(view.anim, new VectorFlash<string>(new[] { "BTN" }), new VectorFlash<DisplayObject>()).length);
+		MovieClip timeline = Documents.Load<MovieClip>(Documents.Timeline);
+		timeline.gotoAndStop(3);
+		Assert.Equal(0, view.addFrameToMovieClip(timeline, 3));
+		Assert.Equal(6, timeline.currentFrame);
+		Assert.Equal(1, view.addFrameToMovieClip(timeline, 2));
+		Assert.Equal(2, timeline.currentFrame);
 	}
 
 	[Fact]
@@ -193,6 +200,10 @@ public class AnimationTests
 		Assert.Equal(camera.px + 320, world.x);
 		Point screen = camera.getWorldCoordInScreenOutPut(new Point(camera.px + 10, camera.py));
 		Assert.Equal(660f, screen.x);
+		KeyManager.init(main);
+		Input.mousePosition = new Vector3(200, 0, 0);
+		KeyManager.update();
+		Assert.Equal(camera.boundsFOV.x + 100, camera.getMouseInWorldFlash().x);
 		Assert.True(camera.IsPosInFieldOfView(camera.px + 300, camera.py, 0, 0));
 		Assert.False(camera.isInFieldOfVIew(new Actor { px = camera.px + 400, py = camera.py }, 0, 0));
 		Assert.Equal(camera.boundsFOV.x + 10 + 0.5f * 620, camera.getRandomXInBoundsAwayFromBorder(0.5f, 10));

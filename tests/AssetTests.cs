@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using Assets.Plugins.Eldemex;
 using Assets.Plugins.jalvelix.jalvelixEngine.animation;
@@ -49,6 +50,13 @@ public class AssetTests
 
 		AssetManager.UnloadAssetBundle("tests/shared");
 		Assert.True(loaded == null);
+
+		AssetManager.LoadAssetBundle("tests/shared", new Callback(() => calls++));
+		Object sync = AssetManager.LoadAssetFromBundleSync("tests/shared", "note.txt");
+		Frame();
+		Assert.Equal(112, calls);
+		Assert.Same(sync, AssetManager.LoadAssetFromBundleSync("tests/shared", "note.txt"));
+		AssetManager.UnloadAssetBundle("tests/shared");
 	}
 
 	[Fact]
@@ -162,6 +170,20 @@ public class AssetTests
 		Assert.Equal(5, asset.getAllSymbolsArrayNames().Length);
 		Assert.Null(asset.getMetaDisplayObject("NONE"));
 		Assert.Throws<System.IndexOutOfRangeException>(() => asset.getMetaDisplayObject(9));
+		Assert.Null(MetaMovieClip.create().findFirstShapeObjectRecur());
+
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+		try
+		{
+			clip = (MetaMovieClip)Documents.Asset().getMetaDisplayObject(2);
+			Assert.Equal(0.5f, clip.GetMetaFrame(1).GetChildByName("bg").shapeObjectInfo.anchorX);
+			Assert.Equal(0.5f, clip.GetMetaFrame(2).GetChildByName("btn").transform.colorTransform.alpha);
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
 	}
 
 	[Fact]

@@ -89,6 +89,19 @@ public class CoreTests
 		Assert.False(FlashUtils.checkIfStringHasForeignCharacters("\u00e9t\u00e9"));
 		Assert.Equal(12, FlashUtils.myParseInt("12"));
 		Assert.True(float.IsNaN(FlashUtils.myParseFloat(null)));
+		Assert.Equal(int.MinValue, FlashUtils.myParseInt((object)null));
+		Assert.Equal(0u, FlashUtils.myParseUInt((object)null));
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+		try
+		{
+			Assert.Equal(0.5f, FlashUtils.myParseFloat("0.5"));
+			Assert.Equal(0.5f, FlashUtils.myParseFloat((object)0.5f));
+		}
+		finally
+		{
+			System.Globalization.CultureInfo.CurrentCulture = culture;
+		}
 		Assert.True(FlashUtils.myParseBool("true"));
 		Color c = FlashUtils.IntToColor(0xFF8000, new Color());
 		Assert.Equal(1f, c.r);
@@ -129,7 +142,7 @@ public class CoreTests
 		Assert.Same(a, path[0]);
 		Assert.Same(c, path[2]);
 		VectorFlash<GraphNode> back = g.contagionResearch(c, a, false);
-		Assert.NotSame(a, back[back.length - 1]);
+		Assert.Equal(0, back.length);
 	}
 
 	[Fact]

@@ -18,6 +18,8 @@ public class DisplayTests
 		Assert.Equal(new DisplayObject[] { a, d, b, c }, Children(root));
 		Assert.Same(d, a.nextSibling);
 		Assert.Same(d, b.prevSibling);
+		Assert.Equal(2, root.getChildIndex(b));
+		Assert.Equal(3, root.getChildIndex(c));
 		Assert.Same(c, root.getChildAt(99));
 		Assert.Same(a, root.getChildAt(-1));
 		root.setChildIndex(a, 3);
@@ -27,6 +29,7 @@ public class DisplayTests
 		Assert.Equal(-1, b.childIndex);
 		Assert.False(root.contains(b));
 		Assert.Equal(new DisplayObject[] { d, c, a }, Children(root));
+		Assert.Equal(2, root.getChildIndex(a));
 		Assert.Same(c, root.getChildByName("c"));
 		Assert.Null(root.getChildByName("b"));
 		FlashSprite other = new FlashSprite();
@@ -194,6 +197,10 @@ public class DisplayTests
 		Assert.Equal(0, s.GetAllMouseUpEvent().length);
 		s.mouseEnabled = false;
 		Assert.False(s.CheckIfHasMouseEvent());
+		s.LoadFromMeta(new MetaDisplayObject { theClassName = "COL_OBJECT_CIRCLE" });
+		Assert.True(s.isColObject);
+		s.LoadFromMeta(new MetaDisplayObject { theClassName = "BTN" });
+		Assert.False(s.isColObject);
 		Assert.Null(s.GetEventCallbackArray(-1));
 		Assert.True(MouseEvent.MOUSE_OUT.id < FlashEvent.NUM_EVENTS);
 	}
@@ -228,6 +235,7 @@ public class DisplayTests
 	public void ShapesAndTextFieldsAreFoundInTheTree()
 	{
 		MovieClip clip = Documents.Load<MovieClip>(Documents.Clip);
+		clip.addChild(new EffectObject());
 		List<ShapeObject> shapes = clip.GetAllShapeRecursively(new List<ShapeObject>());
 		Assert.Single(shapes);
 		Assert.Equal(2, shapes[0].idInSpriteCollection);
@@ -261,11 +269,14 @@ public class DisplayTests
 		Assert.Equal(0.5f, renderer.color.a);
 		bitmap.setAlpha(1);
 		bitmap.draw(renderer);
-		Assert.Equal(0.5f, renderer.color.a);
+		Assert.Equal(1f, renderer.color.a);
 		bitmap.bitmapData = new BitmapData(2, 2);
 		bitmap.draw(renderer);
-		Assert.Equal(1f, renderer.color.a);
+		Assert.Same(bitmap.bitmapData.sprite, renderer.sprite);
 		Object.Destroy(go);
+		data.dispose();
+		Assert.True(data._texture == null);
+		Assert.True(data.sprite == null);
 	}
 
 	[Fact]

@@ -71,11 +71,16 @@ public class SoundTests
 
 		channel.position = 0.5f;
 		Assert.True(channel.audioSource.isPlaying);
-		channel.removeEventListener(FlashEvent.SOUND_COMPLETE, onComplete);
 		SoundChannel again = sound.play(0, 1, st, true);
 		Assert.Same(channel, again);
+		again.addEventListener(FlashEvent.SOUND_COMPLETE, onComplete);
 		Frames(2, 0.6f);
-		Assert.Equal(1, completes);
+		Assert.Equal(2, completes);
+		sound.play(0, 1, st, true);
+		channel.addEventListener(FlashEvent.SOUND_COMPLETE, onComplete);
+		channel.removeEventListener(FlashEvent.SOUND_COMPLETE, onComplete);
+		Frames(2, 0.6f);
+		Assert.Equal(2, completes);
 		channel.stop();
 		Assert.False(channel.audioSource.isPlaying);
 		channel.destroy();
@@ -191,6 +196,9 @@ public class SoundTests
 		looped.sfxView.volume = 0.5f;
 		looped.sfxView.refresh();
 		Assert.Equal(0.25f, SourceVolume(looped), 3);
+		looped.fadeTo(0.25f, 3);
+		for (int i = 0; i < 3; i++) looped.update();
+		Assert.Equal(0.25f, looped.sfxView.volume);
 		looped.stop();
 		Assert.False(SourceOf(looped).isPlaying);
 		looped.destroy();
