@@ -124,7 +124,7 @@ public class BitmapData
         color32.a = (byte)extractAlpha(color);
 
         // One entry per texture pixel of the clipped block, which is the size SetPixels32 expects.
-        Color32[] temp32 = new Color32[(int)width * (int)height];
+        Color32[] temp32 = new Color32[width * height];
         for (int i = 0; i < temp32.Length; i++)
         {
             temp32[i].r = color32.r;
@@ -163,8 +163,7 @@ public class BitmapData
     /// </summary>
     private Rect constrainRectToBounds(Rect crect, Rect bounds)
     {
-        Rect crectBounds;
-        crectBounds = new Rect();
+        Rect crectBounds = new Rect();
 
         var xmin = Mathf.Clamp(crect.x, bounds.x, bounds.width);
         var ymin = Mathf.Clamp(crect.y, bounds.y, bounds.height);

@@ -247,10 +247,9 @@ public class FlashUtils
 			  return 0;
 		  else
 			  return r;
-	  } catch (Exception e)
+	  } catch (Exception)
 	  {
 		  // Any parse or eval failure gives 0, like a NaN result.
-		  e = e;
 	  }
 		return 0;
 

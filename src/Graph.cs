@@ -59,11 +59,11 @@ public class Graph {
 		}else if(!contains(end)) {
 			Debug.LogError("End Node is not in graph");
 		}
-		VectorFlash<GraphNode> graph = new VectorFlash<GraphNode>();
+		VectorFlash<GraphNode> queue = new VectorFlash<GraphNode>();
 		int i = 0;
 		
 		VectorFlash<GraphNode> arrivings = new VectorFlash<GraphNode>();
-		// arrivings[k] holds the node from which graph[k] was reached. Start at index 0 has no
+		// arrivings[k] holds the node from which queue[k] was reached. Start at index 0 has no
 		// entry, which ends the backtrack.
 		int iArriving = 1;
 		
@@ -73,13 +73,13 @@ public class Graph {
 		
 		initAllNodes();
 		
-		graph.push(start);
+		queue.push(start);
 		start.state = GraphNode.WAITING;
 		GraphNode curNode = null;
 		
-		while(i < graph.Length && !found) {
+		while(i < queue.Length && !found) {
 			
-			curNode = graph[i];
+			curNode = queue[i];
 			if(curNode == end) {
 				found = true;
 			}else {
@@ -92,7 +92,7 @@ public class Graph {
 					
 					// Only READY nodes are queued, so every node enters the queue at most once.
 					if(n.state == GraphNode.READY) {
-						graph.push(n);
+						queue.push(n);
 						arrivings.setAt(curNode, iArriving);
 						iArriving ++;
 						n.state = GraphNode.WAITING;
@@ -113,7 +113,7 @@ public class Graph {
 			path.push(arrivings[i]);
 			// Steps back to the index of the parent in the queue and follows arrivals until it
 			// reaches start.
-			i = graph.IndexOf(arrivings[i]);
+			i = queue.IndexOf(arrivings[i]);
 		}
 		
 		

@@ -28,12 +28,12 @@ public class KeyManager  {
 	
 
 	// DEFAULT KEYS
-	public static int[] UP_AND_W = new int[] {273,119};
-	public static int[] LEFT_AND_A = new int[] {276,97};
-	public static int[] DOWN_AND_S = new int[] {274,115};
-	public static int[] RIGHT_AND_D = new int[] {275,100};
-	public static int[] UI_OK = new int[] {13,32};
-	public static int[] UI_BACK = new int[] {27,8};
+	public static int[] UP_AND_W = new int[] {Keyboard.UP, Keyboard.W};
+	public static int[] LEFT_AND_A = new int[] {Keyboard.LEFT, Keyboard.A};
+	public static int[] DOWN_AND_S = new int[] {Keyboard.DOWN, Keyboard.S};
+	public static int[] RIGHT_AND_D = new int[] {Keyboard.RIGHT, Keyboard.D};
+	public static int[] UI_OK = new int[] {Keyboard.ENTER, Keyboard.SPACE};
+	public static int[] UI_BACK = new int[] {Keyboard.ESCAPE, Keyboard.BACKSPACE};
 
 	public static bool lastInputWasMouse = false;
 	
@@ -302,7 +302,7 @@ public class KeyManager  {
 
 
     public static Matrix4x4 calibMatrix;
-	public static void CalibratreAcc(){
+	public static void CalibrateAcc(){
 		Vector3 acc = Input.acceleration;
 		// Takes the current tilt as the neutral pose: the reading is rotated back onto -Z,
 		// straight along the device's back.

@@ -23,7 +23,7 @@ public class MathFlash
 		RANDOMS = new float[10000];
 		for (int i =0 ; i < RANDOMS.Length; i++)
 		{
-			float newRand = (float) UnityEngine.Random.Range(0, 100000);
+			float newRand = UnityEngine.Random.Range(0, 100000);
 			// Integers 0 to 99999 scaled to the range [0, 0.99999].
 			newRand *= 0.00001f;
 			RANDOMS[i] = newRand;

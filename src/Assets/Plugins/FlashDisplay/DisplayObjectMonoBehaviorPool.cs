@@ -20,8 +20,7 @@ namespace Assets.Plugins.FlashDisplay
 
 		public DisplayObjectMonoBehavior addToBatch(DisplayObject d)
 		{
-			DisplayObjectMonoBehavior mono = popOrCreate(d);
-			return mono;
+			return popOrCreate(d);
 		}
 
 		public void endBatch()
@@ -35,7 +34,7 @@ namespace Assets.Plugins.FlashDisplay
 			for (int i = 0; i < active.length; ++i)
 			{
 				DisplayObjectMonoBehavior mono = active[i];
-				if (mono.willBeAutoCache == true)
+				if (mono.willBeAutoCache)
 				{
 					active.splice(i, 1);
 					i--;
