@@ -27,8 +27,8 @@ public class AnimationManager
     /// </summary>
     public static void preloadAnimationBunch(ModelFlashAnimation modelAnim, int num)
     {
-        int nbInCache = num - factoryCache.GetNbInCacheById(modelAnim.index);
-        for (int i = 0; i < nbInCache; i++)
+        int nbToCreate = num - factoryCache.GetNbInCacheById(modelAnim.index);
+        for (int i = 0; i < nbToCreate; i++)
         {
             FlashAnimation animation = FlashAnimationCache.createFlashInstance(modelAnim);
             animation.idInCache = modelAnim.index;

@@ -169,19 +169,19 @@ public class AssetManager
 
 		String basePath = GetBaseAssetBundlePath();
 
-        BundleLoadingRequest requestIos = new BundleLoadingRequest();
+        BundleLoadingRequest newRequest = new BundleLoadingRequest();
 		// The whole file is read into memory synchronously here; only the bundle decoding runs
 		// asynchronously.
-		requestIos.request = AssetBundle.LoadFromMemoryAsync(System.IO.File.ReadAllBytes(System.IO.Path.Combine(basePath, bundlePath.ToLower())));
-		requestIos.path = bundlePath;
-		requestIos.addCallbackOnComplete(loadCompleteCallback);
-		bundleLoadingRequestList.Add(requestIos);
+		newRequest.request = AssetBundle.LoadFromMemoryAsync(System.IO.File.ReadAllBytes(System.IO.Path.Combine(basePath, bundlePath.ToLower())));
+		newRequest.path = bundlePath;
+		newRequest.addCallbackOnComplete(loadCompleteCallback);
+		bundleLoadingRequestList.Add(newRequest);
 	}
 
     public static BundleLoadingRequest getPendingRequest(string bundlePath)
 	{
 		for (int i = 0; i < bundleLoadingRequestList.Count; i++) {
-			BundleLoadingRequest request = bundleLoadingRequestList[i] as BundleLoadingRequest;
+			BundleLoadingRequest request = bundleLoadingRequestList[i];
 			if (request.path == bundlePath) {
 				return request;
 			}
@@ -193,7 +193,7 @@ public class AssetManager
     {
         for (int i = 0; i < bundleLoadingRequestList.Count; i++)
         {
-            BundleLoadingRequest request = bundleLoadingRequestList[i] as BundleLoadingRequest;
+            BundleLoadingRequest request = bundleLoadingRequestList[i];
             if (request.path == bundlePath)
             {
                 request.cancel();
@@ -241,8 +241,7 @@ public class AssetManager
 	static string GetBaseAssetBundlePath() {
 
 
-		string basePath = System.IO.Path.Combine(Application.streamingAssetsPath, "AssetBundles");
-		return basePath;
+		return System.IO.Path.Combine(Application.streamingAssetsPath, "AssetBundles");
 	}
 
 	/// <summary>
@@ -348,7 +347,7 @@ public class AssetManager
         {
             for (int i = bundleLoadingRequestList.Count - 1; i >= 0; i--)
             {
-                BundleLoadingRequest request = bundleLoadingRequestList[i] as BundleLoadingRequest;
+                BundleLoadingRequest request = bundleLoadingRequestList[i];
                 if (request.request.isDone)
                 {
                     AssetBundle b = request.request.assetBundle;

@@ -20,15 +20,13 @@ public class AssetManagerFromResources
     public static AssetLoadingRequestFromResource loadBasedOnAssetBundlePath(String bundlePath, String assetPath, Callback<UnityEngine.Object> callback)
     {
         String fullPath = getFilePathForResource(bundlePath, assetPath);
-        AssetLoadingRequestFromResource request = loadAssetFromResource(fullPath, callback);
-        return request;
+        return loadAssetFromResource(fullPath, callback);
     }
 
 	internal static UnityEngine.Object loadBasedOnAssetBundlePathSync(string bundlePath, string assetPath)
 	{
 		String fullPath = getFilePathForResource(bundlePath, assetPath);
-		UnityEngine.Object loadedAsset = AssetLoadingRequestFromResource.loadSync(fullPath);
-		return loadedAsset;
+		return AssetLoadingRequestFromResource.loadSync(fullPath);
 	}
 
 	public static AssetLoadingRequestFromResource loadAssetFromResource(string assetPath, Callback<UnityEngine.Object> callback)
@@ -70,8 +68,7 @@ public class AssetManagerFromResources
     /// </summary>
     public static string getFilePathForResource(string bundlePath, string assetPath)
     {
-        string fullPath = "TO_MOVE_BACK_TO_ASSET_ROOT/JSB/" + bundlePath  + "/" + assetPath;
-        return fullPath;
+        return "TO_MOVE_BACK_TO_ASSET_ROOT/JSB/" + bundlePath  + "/" + assetPath;
     }
 }
 

@@ -15,7 +15,7 @@ public class CameraFlash:CameraBase
     /// Kickback effects are applied to this child actor, not the camera, so shake never alters
     /// camera position or bounds clamping.
     /// </summary>
-    public new Actor actorForTransform;
+    public Actor actorForTransform;
 
     public Assets.Plugins.jalvelixEngine.utils.Rectangle boundsFOV = new Assets.Plugins.jalvelixEngine.utils.Rectangle();
     public Assets.Plugins.jalvelixEngine.utils.Rectangle boundsMax = new Assets.Plugins.jalvelixEngine.utils.Rectangle();

@@ -710,8 +710,8 @@ public class FlashAnimationView
 		{
 			anim.gotoAndStop(frame);
 		}
-		currentframeAsfloat = (float)frame;
-		currentframeAsInt = (int)frame;
+		currentframeAsfloat = frame;
+		currentframeAsInt = frame;
 	}
 
     public void gotoAndStop(int frame)

@@ -310,8 +310,7 @@ public class KeyManager  {
 		calibMatrix = Matrix4x4.TRS(Vector3.zero, rotFix, new Vector3(1,1,1)).inverse;
 	}
 	public static Vector3 FixAcceleration(Vector3 acc){
-		Vector3 fixedLocal = calibMatrix.MultiplyVector(acc);
-		return fixedLocal;
+		return calibMatrix.MultiplyVector(acc);
 	}
 	
 

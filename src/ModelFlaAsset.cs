@@ -170,18 +170,18 @@ public class ModelFlaAsset : ScriptableObject
         // Counts only Frame nodes. A Frame whose "i" lists several frames, as in "3,4,5", adds
         // three timeline entries that all point to the same frame index.
         int frameCounter = -1;
-        foreach (XmlNode Frame in xmlNode.ChildNodes)
+        foreach (XmlNode frameNode in xmlNode.ChildNodes)
         {
-            if (!Frame.LocalName.Equals("Frame")) {
+            if (!frameNode.LocalName.Equals("Frame")) {
                 continue;
             }
             frameCounter++;
             MetaMovieClipFrame mmcFrame = new MetaMovieClipFrame();
             result.metaMovieClipFrames.Add(mmcFrame);
-            setMetaFrameBounds(mmcFrame, Frame);
+            setMetaFrameBounds(mmcFrame, frameNode);
             //set frameToMetaId
-            setUpMetaDisplayObjectsInFrame(mmcFrame, Frame);
-            string strAllFrames = Frame.Attributes["i"].Value;
+            setUpMetaDisplayObjectsInFrame(mmcFrame, frameNode);
+            string strAllFrames = frameNode.Attributes["i"].Value;
             string[] framesId = strAllFrames.Split(',');
             int numFrames = framesId.Length;
             for (int k = 0; k < numFrames; k++)
@@ -224,11 +224,11 @@ public class ModelFlaAsset : ScriptableObject
         // The array is sized by all child nodes, but only DisplayObject nodes fill it. Any other
         // child leaves a null at the end, and setMaxDisplayObjects counts that length.
         frame.metaDisplayObjects = new MetaDisplayObject[xmlNode.ChildNodes.Count];
-        foreach (XmlNode DisplayObject in xmlNode.ChildNodes) {
-            if (!DisplayObject.LocalName.Equals("DisplayObject")) {
+        foreach (XmlNode displayObjectNode in xmlNode.ChildNodes) {
+            if (!displayObjectNode.LocalName.Equals("DisplayObject")) {
                 continue;
             }
-            frame.metaDisplayObjects[i] = createMetaDisplayObjectFromXml(DisplayObject);
+            frame.metaDisplayObjects[i] = createMetaDisplayObjectFromXml(displayObjectNode);
             i++;
         }
     }
@@ -321,10 +321,10 @@ public class ModelFlaAsset : ScriptableObject
         result.textFieldInfo.textAlign = xmlNode.Attributes["align"].Value;
         // The colour is packed as 0xRRGGBB. For example, 16744448 (0xFF8000) gives r=1, g about
         // 0.502, b=0.
-        int id = int.Parse(xmlNode.Attributes["color"].Value, CultureInfo.InvariantCulture);
-        result.textFieldInfo.r = (float) (((id >> 16) & 0xFF)) / 255.0f;
-        result.textFieldInfo.g = (float) (((id >> 8) & 0xFF)) / 255.0f;
-        result.textFieldInfo.b = (float) (((id >> 0) & 0xFF)) / 255.0f;
+        int color = int.Parse(xmlNode.Attributes["color"].Value, CultureInfo.InvariantCulture);
+        result.textFieldInfo.r = ((color >> 16) & 0xFF) / 255.0f;
+        result.textFieldInfo.g = ((color >> 8) & 0xFF) / 255.0f;
+        result.textFieldInfo.b = ((color >> 0) & 0xFF) / 255.0f;
         // Text fields and textures have no symbol id, so -1 marks them.
         result.theClassId = -1;
     }

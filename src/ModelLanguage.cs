@@ -216,8 +216,7 @@ public class ModelLanguage : ModelBase
     {
         var noLineFeed = formatNewlines(input);
         var noLeadingN = formatR(noLineFeed);
-        var noQuotes = formatQuotes(noLeadingN);
-        return noQuotes;
+        return formatQuotes(noLeadingN);
     }
 
     private string formatR(string str)
@@ -240,8 +239,7 @@ public class ModelLanguage : ModelBase
     private string formatForCSV(string input)
     {
         var noLineFeed = formatNewlines(input);
-        var noQuotes = formatQuotes(noLineFeed);
-        return noQuotes;
+        return formatQuotes(noLineFeed);
     }
 
     private string formatNewlines(string input)

@@ -101,7 +101,7 @@ public class TextFactory
 			if(model.isEquals(ModelLanguageEnum.HODOR))
 				continue;
 
-			MetaLanguageAsset aMetaLanguageAsset = AssetManager.LoadAssetFromBundleOrResourceSync("Language", model.id+".asset") as MetaLanguageAsset;
+			MetaLanguageAsset aMetaLanguageAsset = AssetManager.LoadAssetFromBundleOrResourceSync(ModelLanguageEnum.languageAssetFolder, model.id+".asset") as MetaLanguageAsset;
 
 			// A missing or wrongly typed asset gives null here and is skipped. That language keeps
 			// whatever it already holds, which is the English copy if init() ran first.
@@ -130,9 +130,7 @@ public class TextFactory
 	{
 		checkToBuildInternalVariableNameTables();
 
-		TextInstance text =  dictOfVarName[name] as TextInstance;
-
-		return text;
+		return dictOfVarName[name] as TextInstance;
 	}
 
 	/// <summary>
@@ -153,19 +151,14 @@ public class TextFactory
 	/// </summary>
 	public static TextInstance getTextInstance(string id)
 	{
-		TextInstance text = findTextInstanceFromNameOfVar(id);
-
-		if(text == null)
-			return null;
-
-		return text;
+		return findTextInstanceFromAutoId(id);
 	}
 
 	/// <summary>
 	/// Linear scan over every keyed entry: its cost grows with the number of keyed entries, and the
 	/// first match in declaration order wins.
 	/// </summary>
-	static TextInstance findTextInstanceFromNameOfVar(string id)
+	static TextInstance findTextInstanceFromAutoId(string id)
 	{
 		for(int i=0; i<AUTO_TEXT.length; i++)
 		{
