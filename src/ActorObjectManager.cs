@@ -401,11 +401,11 @@ public class ActorObjectManager
         for (int i = 0; i < actorList.length; i++)
         {
             child = actorList[i];
-            double dist = Utils.getSquaredDistance(child.px, child.py, x, y);
+            float dist = Utils.getSquaredDistance(child.px, child.py, x, y);
 
             if (minDistance == float.MaxValue || dist < minDistance)
             {
-                minDistance = (float)dist;
+                minDistance = dist;
                 nearestChild = child;
             }
         }
@@ -440,13 +440,13 @@ public class ActorObjectManager
     public void refreshAllComponent(System.Type theClass)
     {
 
-        VectorFlash<ActorComponent> arrayActor = new VectorFlash<ActorComponent>();
-        arrayActor = appendAllInstanceOfComponent(theClass, arrayActor);
+        VectorFlash<ActorComponent> components = new VectorFlash<ActorComponent>();
+        components = appendAllInstanceOfComponent(theClass, components);
 
-        for (int i = 0; i < arrayActor.length; i++)
+        for (int i = 0; i < components.length; i++)
         {
-            ActorComponent actor = arrayActor[i];
-            actor.refresh();
+            ActorComponent component = components[i];
+            component.refresh();
         }
     }
 }

@@ -36,7 +36,6 @@ public class AudioEventListener : MonoBehaviour
 	{
 		Destroy(au);
 		Destroy(this);
-		return;
 	}
 
 	public void UnCache(AudioSource au)

@@ -106,10 +106,9 @@ public class ColliderListener : MonoBehaviour
 			return d.colListener;
 		}
 		
-		ColliderListener newCol;
 		GameObject newGo = new GameObject();
-		newCol = (ColliderListener) newGo.AddComponent<ColliderListener>();
-		BoxCollider boxCol = (BoxCollider) newGo.AddComponent<BoxCollider>();
+		ColliderListener newCol = newGo.AddComponent<ColliderListener>();
+		BoxCollider boxCol = newGo.AddComponent<BoxCollider>();
 	
 		newGo.name = "listeners_"+d.name;
 		newCol.goTransform = newGo.transform;
@@ -132,34 +131,32 @@ public class ColliderListener : MonoBehaviour
 	/// </summary>
 	public static void  CacheAll()
 	{
-		ColliderListener firstActiveColider = _firstActiveCollider;
+		ColliderListener current = _firstActiveCollider;
 		ColliderListener prevCollider = null;
-		ColliderListener nextCollder = null;
-		int count =0;
-		while (firstActiveColider != null)
+		ColliderListener next = null;
+		while (current != null)
 		{
-			nextCollder = firstActiveColider.nextCollider;
-			count++;
-			if (firstActiveColider.notUsed)
+			next = current.nextCollider;
+			if (current.notUsed)
 			{
 				if (prevCollider != null)
 				{
-					prevCollider.nextCollider = nextCollder;
+					prevCollider.nextCollider = next;
 				}
-				 else if (firstActiveColider == _firstActiveCollider)
+				 else if (current == _firstActiveCollider)
 				{
-					_firstActiveCollider = nextCollder;
+					_firstActiveCollider = next;
 				}
-				firstActiveColider.nextCollider = null;
-				firstActiveColider.displayObj.colListener = null;
-				GameObject.Destroy(firstActiveColider.go);
+				current.nextCollider = null;
+				current.displayObj.colListener = null;
+				GameObject.Destroy(current.go);
 			} else
 			{
-				firstActiveColider.notUsed = true;
-				firstActiveColider.go.SetActive(false);
-			 	prevCollider = firstActiveColider;
+				current.notUsed = true;
+				current.go.SetActive(false);
+			 	prevCollider = current;
 			}
-			firstActiveColider = nextCollder;
+			current = next;
 		}
 	}
 }

@@ -81,7 +81,7 @@ public class FadeGUI : MonoBehaviour {
 		if (numFrames > 0)
 		{
 			// Per-frame step: with 20 frames, each frame adds a twentieth of the difference.
-			_modColor *=(float) 1.0 /(float)numFrames;
+			_modColor *= 1.0f / numFrames;
 		} else _numFrames = 1;
 	}
 	
@@ -102,8 +102,8 @@ public class FadeGUI : MonoBehaviour {
 		if (_newFadeGui == null)
 		{
 			GameObject go = new GameObject("FadeScreen");
-			_newFadeGui = (FadeGUI) go.AddComponent<FadeGUI>();
-			_newFadeGui.gui = (GUITexture) go.AddComponent<GUITexture>();
+			_newFadeGui = go.AddComponent<FadeGUI>();
+			_newFadeGui.gui = go.AddComponent<GUITexture>();
 			// Large z keeps this texture above other GUI textures.
 			go.transform.position = new Vector3( 0 , 0 , 1000);
 			_newFadeGui.gui.color = new Color(.5f,.5f,.5f,0);

@@ -34,7 +34,7 @@ public class JukeboxDynamicMusicComponent : ActorComponent
 		gotoVolume = volume;
 		// The step is the full 0..1 range split over nFrames. For example 50 frames gives 0.02 per
 		// update, so a fade from 1 to 0 takes 50 updates. nFrames must not be 0.
-		gotoVolumeMod = 1.0f/(float)nFrames;
+		gotoVolumeMod = 1.0f/nFrames;
 	}
 
 	public void play()
@@ -74,10 +74,9 @@ public class JukeboxDynamicMusicComponent : ActorComponent
 	}
 
 	void checkIfMustDestroy() {
-		bool b =true;
 		// Removal needs both fadeToDestroy and silence, so a plain fadeTo(0) keeps the component
 		// alive.
-		b &= destroyOnZeroVolume  && sfxViewDynamic.volume <= 0;
+		bool b = destroyOnZeroVolume  && sfxViewDynamic.volume <= 0;
 		if (b) {
 			destroyAndRemoveFromActor();
 		}else {

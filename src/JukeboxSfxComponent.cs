@@ -33,7 +33,7 @@ public class JukeboxSfxComponent : ActorComponent
 	
 	public void fadeTo(float volume, int nFrames) {
 		gotoVolume = volume;
-		gotoVolumeMod = 1.0f/(float)nFrames;
+		gotoVolumeMod = 1.0f/nFrames;
 	}
 
 	public void play()
@@ -73,9 +73,8 @@ public class JukeboxSfxComponent : ActorComponent
 	}
 	
 	void checkIfMustDestroy() {
-		bool b =true;
 		// A finished effect is removed even when no fade was requested.
-		b &= sfxView.hasFinishedPlaying || ( destroyOnZeroVolume  && sfxView.volume <= 0);
+		bool b = sfxView.hasFinishedPlaying || ( destroyOnZeroVolume  && sfxView.volume <= 0);
 		if (b) {
 			if (callbackOnDestroy != null) {
 				// The callback runs before the component is destroyed and detached, so the sfxView

@@ -25,7 +25,7 @@ public class SoundChannel
 		}
 		_loop = loop;
 		// Positions arrive in milliseconds; 1500 becomes 1.5 seconds for AudioSource.time.
-		_pos =(float) posInMs / (float)1000; 
+		_pos = posInMs / 1000f;
 		_sound = pSound;
 		_destroyOnEnd = pDestroyOnEnd;
 		// A new playback starts with no listeners; the caller adds its own to the channel returned.
@@ -37,7 +37,7 @@ public class SoundChannel
 		
 		if (_audio == null)
 		{
-			_audio = (AudioEventListener) _goSource.AddComponent<AudioEventListener>();
+			_audio = _goSource.AddComponent<AudioEventListener>();
 			_audio.Init();
 		}
 		// Any loop count above 1 loops forever; the exact count is not kept.
