@@ -249,11 +249,11 @@ public class Utils
      */
     public static float RoundOn(float n, float tolerance)
     {
-        var ptr = MathFlash.ceil(n / tolerance) * tolerance;
-        var ptr2 = MathFlash.floor(n / tolerance) * tolerance;
-        var diff = n - ptr;
-        var diff2 = diff / (ptr2 - ptr);
-        return diff2 <= 0.5 ? ptr : ptr2;
+        var above = MathFlash.ceil(n / tolerance) * tolerance;
+        var below = MathFlash.floor(n / tolerance) * tolerance;
+        var diff = n - above;
+        var share = diff / (below - above);
+        return share <= 0.5 ? above : below;
     }
 
     /// <summary>

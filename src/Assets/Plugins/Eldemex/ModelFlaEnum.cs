@@ -161,12 +161,12 @@ namespace Assets.Plugins.Eldemex
         /// </summary>
         public static ModelFla getFromId(string id)
         {
-            var typUpper = id.ToUpper();
+            var idUpper = id.ToUpper();
 
             for (var i = 0; i < ALL.length; i++)
             {
                 var m = ALL[i];
-                if (typUpper == m.id) return m;
+                if (idUpper == m.id) return m;
             }
 
             return NULL;
